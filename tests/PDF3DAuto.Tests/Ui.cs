@@ -2,15 +2,13 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using PDF3DAuto;
-using Xunit;
-
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace PDF3DAuto.Tests
 {
@@ -62,6 +60,17 @@ namespace PDF3DAuto.Tests
             {
                 ExceptionDispatchInfo.Capture(error).Throw();
             }
+        }
+
+        // A new folder holding empty files of these names.
+        public static string Folder(params string[] files)
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            foreach (string file in files)
+            {
+                File.WriteAllText(Path.Combine(dir, file), "");
+            }
+            return dir;
         }
 
         static FieldInfo Field(string name)
