@@ -718,6 +718,8 @@ namespace PDF3DAuto
 
         static int tmpFile = 0;
 
+        static string fileCmd = @"C:\Program Files\PDF3DReportGen\PDF3DReportGen.exe";
+
         static string defaultState = "default.pdf3dsettings";
 
         static string rcolor = "255";

@@ -289,9 +289,9 @@ namespace PDF3DAuto
             System.Console.WriteLine("get_IniParameter...");
             try
             {
-                // Both settings are optional, and a missing element keeps the field's current
-                // value (tmpFile 0, confDialog 1). Present but non-integer text makes int.Parse
-                // throw.
+                // All settings are optional, and a missing element keeps the field's current
+                // value (tmpFile 0, confDialog 1, fileCmd the generator's install path). Present
+                // but non-integer text makes int.Parse throw.
                 XElement itmpFile = iniFile.Element("tmpFile");
                 if (itmpFile != null)
                 {
@@ -303,8 +303,15 @@ namespace PDF3DAuto
                 {
                     confDialog = int.Parse(iconfDialog.Value);
                 }
+
+                XElement ifileCmd = iniFile.Element("fileCmd");
+                if (ifileCmd != null)
+                {
+                    fileCmd = ifileCmd.Value;
+                }
                 System.Console.WriteLine("ini tmpFile = " + tmpFile.ToString());
                 System.Console.WriteLine("ini confDialog = " + confDialog.ToString());
+                System.Console.WriteLine("ini fileCmd = " + fileCmd);
             }
             catch (Exception error)
             {
@@ -819,10 +826,9 @@ namespace PDF3DAuto
                 stateFile.Save(tmpXml);
 
                 // PDF3DReportGen.exe 実行
-                string fileCmd = @"C:\Program Files\PDF3DReportGen\PDF3DReportGen.exe";
-                string argument = " -state \"" + tmpXml + "\" -silent \"";
+                string argument = " -state \"" + tmpXml + "\" -silent";
                 System.Console.WriteLine(fileCmd);
-                Process p = System.Diagnostics.Process.Start(fileCmd, argument);
+                Process p = System.Diagnostics.Process.Start(Path.Combine(runPath, fileCmd), argument);
                 // Waiting makes the passes strictly sequential, which they need to be since all of
                 // them name the same output file. The UI thread is blocked meanwhile.
                 p.WaitForExit();

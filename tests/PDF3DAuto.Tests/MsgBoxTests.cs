@@ -26,10 +26,7 @@ namespace PDF3DAuto.Tests
             string dir = Ui.Folder("template.pdf", "a.stl", "b.stl");
             Ui.Run(form =>
             {
-                Ui.Choose(Path.Combine(dir, "template.pdf"));
-                Ui.Click(form, "select_pdf_button_Click");
-                Ui.Choose(Path.Combine(dir, "a.stl"), Path.Combine(dir, "b.stl"));
-                Ui.Click(form, "select_objs_button_Click");
+                Ui.Select(form, dir, "a.stl", "b.stl");
                 Ui.Get<RadioButton>(form, "multiButton").Checked = true;
                 Ui.Get<DataSet>(null, "fileSet").Tables["3dfile"].Rows[1]["アノテーション番号"] = DBNull.Value;
 

@@ -141,6 +141,17 @@ namespace PDF3DAuto.Tests
             timer.Start();
         }
 
+        // Chooses dir/template.pdf and the files of dir, as the two buttons' dialogs do, with no
+        // confirmation before a run.
+        public static void Select(PDF3DForm form, string dir, params string[] files)
+        {
+            Set(null, "confDialog", 0);
+            Choose(Path.Combine(dir, "template.pdf"));
+            Click(form, "select_pdf_button_Click");
+            Choose(files.Select(f => Path.Combine(dir, f)).ToArray());
+            Click(form, "select_objs_button_Click");
+        }
+
         // Chooses files in the next file dialog: one path, or several quoted as the dialog takes them.
         public static void Choose(params string[] paths)
         {
