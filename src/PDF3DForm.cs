@@ -1215,10 +1215,10 @@ namespace PDF3DAuto
 
         private void showPDFCheck_CheckedChanged(object sender, EventArgs e)
         {
-            System.Console.WriteLine("showPDF = " + bshowPDF.ToString());
+            System.Console.WriteLine("showPDF = " + showPDFCheck.Checked.ToString());
 
             XElement iShowPDF = stateFile.Element("ShowPDFAfterClose");
-            if (bshowPDF == true)
+            if (showPDFCheck.Checked == true)
             {
                 iShowPDF.SetAttributeValue("value", "true");
             }

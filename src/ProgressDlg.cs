@@ -95,6 +95,7 @@ namespace PDF3DAuto {
             this.Name = "ProgressDlg";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "実行中...";
+            this.Load += new EventHandler(this.ProgressDialog_Load);
             this.ResumeLayout(false);
         }
 

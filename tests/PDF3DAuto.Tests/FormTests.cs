@@ -38,5 +38,28 @@ namespace PDF3DAuto.Tests
                 }
             });
         }
+
+        [Fact]
+        public void ShowAfterRunFollowsItsCheckBoxBothWays()
+        {
+            Ui.Run(form =>
+            {
+                CheckBox check = Ui.Get<CheckBox>(form, "showPDFCheck");
+                XElement show = Ui.Get<XElement>(null, "stateFile").Element("ShowPDFAfterClose");
+                check.Checked = !check.Checked;
+                Assert.Equal(check.Checked ? "true" : "false", (string)show.Attribute("value"));
+                check.Checked = !check.Checked;
+                Assert.Equal(check.Checked ? "true" : "false", (string)show.Attribute("value"));
+            });
+        }
+
+        [Fact]
+        public void TheHelpFileShipsBesideTheExecutable()
+        {
+            Ui.Run(form =>
+            {
+                Assert.True(File.Exists(Path.Combine(Ui.Get<string>(null, "runPath"), Ui.Get<string>(null, "pdfHelp"))));
+            });
+        }
     }
 }
