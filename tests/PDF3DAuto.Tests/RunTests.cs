@@ -90,5 +90,43 @@ namespace PDF3DAuto.Tests
                 Assert.NotNull(XElement.Load(state + ".bk1").Element("EnableDocumentSecurity"));
             });
         }
+
+        [Fact]
+        public void TheRunChecksItsInputsAndAsksBeforeOverwritingAndRunning()
+        {
+            string dir = Ui.Folder("template.pdf", "a.stl");
+            string template = Path.Combine(dir, "template.pdf");
+            string output = Path.Combine(dir, "template_3D.pdf");
+            Ui.Run(form =>
+            {
+                Label status = Ui.Get<Label>(form, "statusLabel");
+                Ui.Click(form, "run_button_Click");
+                Assert.Equal("入力ファイルが設定されていません。", status.Text);
+                Ui.Choose(Path.Combine(dir, "a.stl"));
+                Ui.Click(form, "select_objs_button_Click");
+                Ui.Click(form, "run_button_Click");
+                Assert.Equal("テンプレートPDFファイルを選択してください。", status.Text);
+                Ui.Select(form, dir, "a.stl");
+                File.Delete(template);
+                Ui.Click(form, "run_button_Click");
+                Assert.Equal("テンプレートPDFファイルが見つかりません。", status.Text);
+
+                File.WriteAllText(template, "template");
+                File.WriteAllText(output, "earlier");
+                Ui.Answer("Cancel");
+                Ui.Click(form, "run_button_Click");
+                Assert.Equal("Confirm", Ui.LastBox);
+                Assert.Equal("earlier", File.ReadAllText(output));
+
+                // With confDialog 1 the run asks first; a Cancel there leaves only the copy.
+                File.Delete(output);
+                Ui.Set(null, "confDialog", 1);
+                Ui.Answer("Cancel");
+                Ui.Click(form, "run_button_Click");
+                Assert.Equal("Confirm", Ui.LastBox);
+                Assert.Equal("template", File.ReadAllText(output));
+                Assert.False(File.Exists(Path.Combine(dir, "template_3D.log")));
+            });
+        }
     }
 }

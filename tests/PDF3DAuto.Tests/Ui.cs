@@ -45,6 +45,7 @@ namespace PDF3DAuto.Tests
                     fileSet.Clear();
                     fileSet.Tables["3dfile"].Columns.Clear();
                     Set(null, "numObjs", 0);
+                    Set(null, "pdfTemplateFile", null);
                     form = new PDF3DForm();
                     form.Show();
                     test(form);
