@@ -116,6 +116,9 @@ namespace PDF3DAuto
             /// MessageBox.Show. The WH_CBT hook lets the box be moved before it first appears.
             /// </summary>
             private IntPtr m_hHook = IntPtr.Zero;
+            // Native code holds the hook procedure only as a pointer; this field keeps the
+            // delegate from being collected while the hook is installed.
+            private WinAPI.HOOKPROC m_hookProc;
             private IWin32Window m_ownerWindow;
 
             public static DialogResult Show(
@@ -148,7 +151,7 @@ namespace PDF3DAuto
                 // The hook is limited to this thread, so only windows this thread activates reach
                 // HookProc. It must be installed before MessageBox.Show, because the box is
                 // created and activated inside that call.
-                m_hHook = WinAPI.SetWindowsHookEx(WinAPI.WH_CBT, new WinAPI.HOOKPROC(HookProc), hInst, threadId);
+                m_hHook = WinAPI.SetWindowsHookEx(WinAPI.WH_CBT, m_hookProc = new WinAPI.HOOKPROC(HookProc), hInst, threadId);
 
                 // MessageBox表示
                 return MessageBox.Show(m_ownerWindow, messageBoxText, caption, button, icon);
@@ -832,6 +835,7 @@ namespace PDF3DAuto
                 // Waiting makes the passes strictly sequential, which they need to be since all of
                 // them name the same output file. The UI thread is blocked meanwhile.
                 p.WaitForExit();
+                p.Dispose();
 
                 // tmp_*.pdf3dsettings 削除
                 if (tmpFile == 0)

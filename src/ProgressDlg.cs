@@ -70,6 +70,9 @@ namespace PDF3DAuto {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing && (_timer != null)) {
+                _timer.Dispose();
+            }
             base.Dispose(disposing);
         }
 
